@@ -13,5 +13,15 @@ namespace AvtoTechCentre.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,1433;Initial Catalog=avtotehcentr;User ID=avtotehcentr;Password=avtotehcentr")]
+        public string avtotehcentrConnectionString {
+            get {
+                return ((string)(this["avtotehcentrConnectionString"]));
+            }
+        }
     }
 }

@@ -24,7 +24,7 @@ namespace AvtoTechCentre.Database.Entities
             var _items = new List<Dictionary<string, object>>();
             try
             {
-                using (SqlConnection connection = new SqlConnection("Data Source=dbhost.example\\SQLEXPRESS;Initial Catalog=avtotehcentr;Integrated Security=True"))
+                using (SqlConnection connection = new SqlConnection(Properties.Settings.Default.avtotehcentrConnectionString))
                 {
                     using (SqlCommand _cmd = new SqlCommand(query, connection))
                     {
