@@ -56,6 +56,7 @@ namespace AvtoTechCentre.Forms
 			// 
 			// MembersList
 			// 
+			this.MembersList.AllowUserToAddRows = false;
 			this.MembersList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 			this.MembersList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.SurnameMember,
@@ -68,7 +69,7 @@ namespace AvtoTechCentre.Forms
 			this.MembersList.Name = "MembersList";
 			this.MembersList.Size = new System.Drawing.Size(618, 255);
 			this.MembersList.TabIndex = 0;
-			this.MembersList.CurrentCellDirtyStateChanged += new System.EventHandler(this.OnCurrentCellDirtyStateChanged);
+			this.MembersList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCurrentCellDirtyStateChanged);
 			this.MembersList.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.MembersList_CellEndEdit);
 			// 
 			// SurnameMember
@@ -141,6 +142,7 @@ namespace AvtoTechCentre.Forms
 			// 
 			// WorksList
 			// 
+			this.WorksList.AllowUserToAddRows = false;
 			this.WorksList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 			this.WorksList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.NameWork});

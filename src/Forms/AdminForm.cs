@@ -299,10 +299,8 @@ namespace AvtoTechCentre.Forms
 					MemberViewModel item = cell.OwningRow.DataBoundItem as MemberViewModel;
 					if (item != null)
 					{
-						// The event fires before the edit is committed, so Value still holds the
-						// old state. Its negation is stored: an unchecked box writes 1, and a
-						// checked one writes 0.
-						int newValue = Convert.ToBoolean(cell.Value.ToString()) ? 0 : 1;
+						// Joined to CellValueChanged, so Value holds the committed state.
+						int newValue = Convert.ToBoolean(cell.Value.ToString()) ? 1 : 0;
 						string fieldname = cell.OwningColumn.DataPropertyName;
 						provider.Update(fieldname, newValue, item.Id_Member);
 					}

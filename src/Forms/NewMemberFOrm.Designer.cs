@@ -62,17 +62,17 @@ namespace AvtoTechCentre.Forms
             // 
             // NewName
             // 
-            this.NewName.Location = new System.Drawing.Point(75, 41);
+            this.NewName.Location = new System.Drawing.Point(75, 67);
             this.NewName.Name = "NewName";
             this.NewName.Size = new System.Drawing.Size(121, 20);
-            this.NewName.TabIndex = 1;
+            this.NewName.TabIndex = 2;
             // 
             // NewSurname
             // 
-            this.NewSurname.Location = new System.Drawing.Point(75, 67);
+            this.NewSurname.Location = new System.Drawing.Point(75, 41);
             this.NewSurname.Name = "NewSurname";
             this.NewSurname.Size = new System.Drawing.Size(121, 20);
-            this.NewSurname.TabIndex = 2;
+            this.NewSurname.TabIndex = 1;
             // 
             // NewPatronym
             // 
@@ -109,6 +109,7 @@ namespace AvtoTechCentre.Forms
             this.CancelNewMember.TabIndex = 7;
             this.CancelNewMember.Text = "Отмена";
             this.CancelNewMember.UseVisualStyleBackColor = true;
+            this.CancelNewMember.Click += new System.EventHandler(this.CancelNewMember_Click);
             // 
             // label2
             // 

@@ -129,10 +129,9 @@ namespace AvtoTechCentre.Forms
                 // Throws if a role radio set SelectedRole to null because no role carried that
                 // flag.
                 AddedUser = memberProvider.Add(NewSurname.Text, NewName.Text, NewPatronym.Text, NewTelephone.Text, this.SelectedRole.Id_Role);
-                // The shared list gets a copy without Id_Member, so screens bound to it see 0 for
-                // this entry until reloaded.
                 CollectionsProvider.bindingListMembers.Add(new MemberModel
                 {
+                    Id_Member = AddedUser,
                     SurnameMember = this.NewSurname.Text,
                     NameMember = this.NewName.Text,
                     PatronymMember = this.NewPatronym.Text,
@@ -171,6 +170,11 @@ namespace AvtoTechCentre.Forms
                 MessageBox.Show("Пользователь добавлен!");
                 this.Close();
             }
+        }
+
+        private void CancelNewMember_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
         /// <summary>

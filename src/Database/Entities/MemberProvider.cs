@@ -56,7 +56,7 @@ namespace AvtoTechCentre.Database.Entities
         }
         public int Add(string Surname, string Name, string PatronymName, string Phone, int KodRole)
         {
-            var result = base.Execute("insert into Member (NameMember, SurnameMember, PatronymMember, PhoneMember, KodRole, BadMember)" +
+            var result = base.Execute("insert into Member (SurnameMember, NameMember, PatronymMember, PhoneMember, KodRole, BadMember)" +
                 $" values ('{Escape(Surname)}', '{Escape(Name)}', '{Escape(PatronymName)}', '{Escape(Phone)}', {KodRole}, 0); " +
                 " SELECT SCOPE_IDENTITY() AS Id_Member");
             var id = Convert.ToInt32(result.FirstOrDefault()?.FirstOrDefault().Value);

@@ -20,7 +20,7 @@ namespace AvtoTechCentre.Database.Entities
         {
             var result = base.Execute("INSERT INTO [avtotehcentr].[dbo].[Order] (NumberCustomer, VinCustomer, DefectCustomer, PlanOrder, PriceOrder, DateOrder, KodBrigadir, KodKassir, KodMaster,Id_Customer, KodWork, MasterDate,ModelCustomer, WorkOrder, DetailOrder, MaterOrder, BadOrder, PayOrder, DatePayOrder) values" +
                 $"('{Escape(NumberCustomer)}', '{Escape(VinCustomer)}', '{Escape(DefectCustomer)}', '{PlanOrder}'," +
-                $"{PriceOrder}, '{DateOrder}', {KodBrigadir}, {KodMaster}, 0, " +
+                $"{PriceOrder}, '{DateOrder}', {KodBrigadir}, 0, {KodMaster}, " +
                 $"'{Id_Customer}', {KodWork}, '{DateTime.MaxValue}', " +
                 $"'{Escape(ModelCustomer)}', '', '', ''," +
                 $"'{BadOrder}', '{PayOrder}', '{DateTime.MaxValue}') " + 
