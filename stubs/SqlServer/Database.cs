@@ -114,9 +114,6 @@ namespace SqlServerStandIn
 					case "DECIMAL":
 						types[i] = reader.GetDataTypeName(i).ToUpperInvariant();
 						break;
-					case "REAL":
-						types[i] = "FLOAT";
-						break;
 					default:
 						types[i] = "NVARCHAR";
 						break;
@@ -145,15 +142,13 @@ namespace SqlServerStandIn
 					return text != null ? DateTime.Parse(text, CultureInfo.CurrentCulture) : System.Convert.ToDateTime(value, CultureInfo.InvariantCulture);
 				case "DECIMAL":
 					return System.Convert.ToDecimal(value, CultureInfo.InvariantCulture);
-				case "FLOAT":
-					return System.Convert.ToDouble(value, CultureInfo.InvariantCulture);
 				default:
 					return System.Convert.ToString(value, CultureInfo.InvariantCulture);
 			}
 		}
 
 		/// <summary>
-		/// COLMETADATA and ROW tokens: INTN, BITN, DATETIMN, DECIMALN, FLTN and NVARCHAR(4000).
+		/// COLMETADATA and ROW tokens: INTN, BITN, DATETIMN, DECIMALN and NVARCHAR(4000).
 		/// </summary>
 		static void WriteResult(SqliteDataReader reader, string[] types, List<object[]> rows, TdsWriter result)
 		{
@@ -174,7 +169,6 @@ namespace SqlServerStandIn
 					case "BIT": result.Bytes(new byte[] { 0x68, 1 }); break;
 					case "DATETIME": result.Bytes(new byte[] { 0x6F, 8 }); break;
 					case "DECIMAL": result.Bytes(new byte[] { 0x6A, 17, 38, (byte)scales[i] }); break;
-					case "FLOAT": result.Bytes(new byte[] { 0x6D, 8 }); break;
 					default:
 						result.Byte(0xE7);
 						result.UInt16(8000);
@@ -229,10 +223,6 @@ namespace SqlServerStandIn
 					result.Byte(17);
 					result.Byte(number < 0 ? 0 : 1);
 					result.Bytes(digits);
-					break;
-				case "FLOAT":
-					result.Byte(8);
-					result.Bytes(BitConverter.GetBytes((double)value));
 					break;
 				default:
 					byte[] text = Encoding.Unicode.GetBytes((string)value);

@@ -54,7 +54,6 @@ namespace SqlServerStandIn
 							case 0x10: Login(reply); break;
 							case 0x01: database.Run(Encoding.Unicode.GetString(message, BitConverter.ToInt32(message, 0), message.Length - BitConverter.ToInt32(message, 0)), null, reply, false); break;
 							case 0x03: Rpc(message, database, reply); break;
-							case 0x06: reply.Done(0xFD, 0x20, 0); break;
 							default:
 								reply.Error("Unsupported TDS message type " + type);
 								reply.Done(0xFD, 0x02, 0);
@@ -213,28 +212,17 @@ namespace SqlServerStandIn
 		public string Unicode(int bytes) { position += bytes; return Encoding.Unicode.GetString(data, position - bytes, bytes); }
 
 		/// <summary>
-		/// TYPE_INFO and value of a parameter: NVARCHAR, or NVARCHAR(MAX) sent in chunks (PLP).
+		/// TYPE_INFO and value of a parameter: NVARCHAR up to 4000 characters, as SqlClient sends strings.
 		/// </summary>
 		public object Value()
 		{
 			int type = Byte();
-			if (type != 0xE7)
+			int maxLength = type == 0xE7 ? UInt16() : 0;
+			if (type != 0xE7 || maxLength == 0xFFFF)
 				throw new NotSupportedException("Unsupported parameter type 0x" + type.ToString("X2"));
-			int maxLength = UInt16();
 			position += 5;
-			if (maxLength != 0xFFFF)
-			{
-				int length = UInt16();
-				return length == 0xFFFF ? null : Unicode(length);
-			}
-			long total = BitConverter.ToInt64(data, position);
-			position += 8;
-			if (total == -1)
-				return null;
-			var text = new StringBuilder();
-			for (int chunk; (chunk = BitConverter.ToInt32(data, (position += 4) - 4)) != 0; )
-				text.Append(Unicode(chunk));
-			return text.ToString();
+			int length = UInt16();
+			return length == 0xFFFF ? null : Unicode(length);
 		}
 	}
 
