@@ -1,8 +1,6 @@
 using AvtoTechCentre.Database.Entities;
 using AvtoTechCentre.Database.ViewModels;
 using AvtoTechCentre.Forms;
-using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -12,26 +10,6 @@ namespace AvtoTechCentre.Tests
 	[Collection("Database")]
 	public class AdminFormTests
 	{
-		/// <summary>
-		/// Logs on as the seeded administrator, runs the test on the AdminForm it opens, closes both.
-		/// </summary>
-		static void OnAdminForm(Action<AdminForm> test)
-		{
-			using (var logon = new Logon())
-			{
-				logon.Show();
-				AdminForm admin = Ui.LogOn(logon, "admin", "admin", out List<string> messages);
-				try
-				{
-					test(admin);
-				}
-				finally
-				{
-					admin.Close();
-				}
-			}
-		}
-
 		static DataGridViewRow Member(AdminForm admin, int id)
 		{
 			return Ui.Get<DataGridView>(admin, "MembersList").Rows.Cast<DataGridViewRow>()
@@ -47,7 +25,7 @@ namespace AvtoTechCentre.Tests
 		[Fact]
 		public void EmployeesListShowsRoleNamesAndReloads()
 		{
-			OnAdminForm(admin =>
+			Ui.OnAdminForm(admin =>
 			{
 				Assert.Equal("Админ", Member(admin, 1).Cells["RoleName"].Value);
 				int id = new MemberProvider().Add("Новиков", "Ян", "Янович", "5555555555", 4);
@@ -65,7 +43,7 @@ namespace AvtoTechCentre.Tests
 		{
 			var members = new MemberProvider();
 			int id = members.Add("Орлов", "Глеб", "Глебович", "6666666666", 5);
-			OnAdminForm(admin =>
+			Ui.OnAdminForm(admin =>
 			{
 				Ui.Click(admin, "UpdateMembersButton");
 				var grid = Ui.Get<DataGridView>(admin, "MembersList");
@@ -86,7 +64,7 @@ namespace AvtoTechCentre.Tests
 		{
 			var members = new MemberProvider();
 			int id = members.Add("Зайцев", "Лев", "Львович", "8888888888", 3);
-			OnAdminForm(admin =>
+			Ui.OnAdminForm(admin =>
 			{
 				Ui.Click(admin, "UpdateMembersButton");
 				var grid = Ui.Get<DataGridView>(admin, "MembersList");
@@ -105,7 +83,7 @@ namespace AvtoTechCentre.Tests
 		{
 			int id = new MemberProvider().Add("Волков", "Илья", "Ильич", "9999999999", 5);
 			new AvtorizProvider().Add("volkov", "secret", id);
-			OnAdminForm(admin =>
+			Ui.OnAdminForm(admin =>
 			{
 				Ui.Click(admin, "UpdateMembersButton");
 				Ui.Get<DataGridView>(admin, "MembersList").ClearSelection();
@@ -123,7 +101,7 @@ namespace AvtoTechCentre.Tests
 		public void WorksAreAddedRenamedAndDeleted()
 		{
 			var works = new WorkProvider();
-			OnAdminForm(admin =>
+			Ui.OnAdminForm(admin =>
 			{
 				var grid = Ui.Get<DataGridView>(admin, "WorksList");
 				Ui.Get<TextBox>(admin, "NewWorkName").Text = "Развал";

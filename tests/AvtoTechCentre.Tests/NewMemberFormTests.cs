@@ -2,7 +2,6 @@ using AvtoTechCentre.Database.Entities;
 using AvtoTechCentre.Forms;
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,10 +15,8 @@ namespace AvtoTechCentre.Tests
 		/// </summary>
 		static void OnNewMemberForm(Action<NewMemberFOrm> test)
 		{
-			using (var logon = new Logon())
+			Ui.OnAdminForm(admin =>
 			{
-				logon.Show();
-				AdminForm admin = Ui.LogOn(logon, "admin", "admin", out List<string> messages);
 				Ui.Click(admin, "button1");
 				NewMemberFOrm form = Ui.Opened<NewMemberFOrm>();
 				try
@@ -29,9 +26,8 @@ namespace AvtoTechCentre.Tests
 				finally
 				{
 					form.Close();
-					admin.Close();
 				}
-			}
+			});
 		}
 
 		static List<string> SaveMember(NewMemberFOrm form, string surname, string name, string patronym, string phone)

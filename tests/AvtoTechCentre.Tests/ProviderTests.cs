@@ -8,12 +8,11 @@ namespace AvtoTechCentre.Tests
 	public class ProviderTests
 	{
 		[Fact]
-		public void WorkIsStoredAndReadBack()
+		public void FailingStatementReachesTheCallerWithItsMessage()
 		{
-			var works = new WorkProvider();
-			int id = works.Add("Замена масла");
+			Exception error = Assert.Throws<Exception>(() => new WorkProvider().Update("NoSuchColumn", "x", 1));
 
-			Assert.Equal("Замена масла", works.Get(id).NameWork);
+			Assert.Contains("NoSuchColumn", error.Message);
 		}
 
 		[Fact]

@@ -59,6 +59,26 @@ namespace AvtoTechCentre.Tests
 		}
 
 		/// <summary>
+		/// Logs on as the seeded administrator, runs the test on the AdminForm it opens, closes both.
+		/// </summary>
+		public static void OnAdminForm(Action<AdminForm> test)
+		{
+			using (var logon = new Logon())
+			{
+				logon.Show();
+				AdminForm admin = LogOn(logon, "admin", "admin", out List<string> messages);
+				try
+				{
+					test(admin);
+				}
+				finally
+				{
+					admin.Close();
+				}
+			}
+		}
+
+		/// <summary>
 		/// Edits a grid cell as a user does: make it current, type into the editor, leave it.
 		/// </summary>
 		public static List<string> Edit(DataGridView grid, DataGridViewCell cell, string text)
