@@ -164,7 +164,7 @@ namespace AvtoTechCentre.Forms
 			try
 			{
 				MemberProvider memberProvider = new MemberProvider();
-				foreach (DataGridViewTextBoxCell cell in MembersList.SelectedCells)
+				foreach (DataGridViewTextBoxCell cell in MembersList.SelectedCells.OfType<DataGridViewTextBoxCell>())
 				{
 					MemberViewModel item = cell.OwningRow.DataBoundItem as MemberViewModel;
 					if (item != null)
@@ -294,7 +294,7 @@ namespace AvtoTechCentre.Forms
 			MemberProvider provider = new MemberProvider();
 			try
 			{
-				foreach (DataGridViewCheckBoxCell cell in MembersList.SelectedCells)
+				foreach (DataGridViewCheckBoxCell cell in MembersList.SelectedCells.OfType<DataGridViewCheckBoxCell>())
 				{
 					MemberViewModel item = cell.OwningRow.DataBoundItem as MemberViewModel;
 					if (item != null)

@@ -211,7 +211,7 @@ namespace AvtoTechCentre.Forms
             // 
             // MasterRadio
             // 
-            this.MasterRadio.AccessibleRole = System.Windows.Forms.AccessibleRole.TitleBar;
+            this.MasterRadio.AccessibleRole = System.Windows.Forms.AccessibleRole.RadioButton;
             this.MasterRadio.AutoSize = true;
             this.MasterRadio.Location = new System.Drawing.Point(6, 64);
             this.MasterRadio.Name = "MasterRadio";

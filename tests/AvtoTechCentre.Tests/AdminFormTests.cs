@@ -53,6 +53,10 @@ namespace AvtoTechCentre.Tests
 				Assert.Equal("6666666667", members.Get(id).PhoneMember);
 				Assert.Empty(Ui.Edit(grid, row.Cells["RoleName"], "Бригадир"));
 				Assert.Equal(2, members.Get(id).KodRole);
+				// A whole selected row holds the checkbox cell too; the text cells are still stored.
+				row.Selected = true;
+				Assert.Empty(Ui.Edit(grid, row.Cells["PhoneMember"], "6666666668"));
+				Assert.Equal("6666666668", members.Get(id).PhoneMember);
 				Assert.Equal(new[] { "Такой роли не существует! Обратитесь к админстратору базы данных." },
 					Ui.Edit(grid, row.Cells["RoleName"], "Директор"));
 				Assert.Equal(2, members.Get(id).KodRole);
@@ -75,6 +79,11 @@ namespace AvtoTechCentre.Tests
 				Assert.True(members.Get(id).BadMember);
 				Assert.Empty(Ui.Messages(() => cell.Value = false));
 				Assert.False(members.Get(id).BadMember);
+
+				// A whole selected row holds text cells too; the checkbox is still stored.
+				Member(admin, id).Selected = true;
+				Assert.Empty(Ui.Messages(() => cell.Value = true));
+				Assert.True(members.Get(id).BadMember);
 			});
 		}
 

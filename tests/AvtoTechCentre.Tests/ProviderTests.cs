@@ -1,5 +1,6 @@
 using AvtoTechCentre.Database.Entities;
 using System;
+using System.Data.SqlClient;
 using Xunit;
 
 namespace AvtoTechCentre.Tests
@@ -53,6 +54,22 @@ namespace AvtoTechCentre.Tests
 			order = orders.Get(id);
 			Assert.Equal(new object[] { 4, paid, true }, new object[] { order.KodKassir, order.DatePayOrder, order.PayOrder });
 			Assert.Contains(orders.GetAll(), x => x.Id_Order == id && x.PayOrder);
+		}
+
+		[Fact]
+		public void CodesPastTheShortRangeAreRead()
+		{
+			// A customer table that has grown past 32767 ids.
+			new DbEntity().Execute("INSERT INTO Customer (Id_Customer, NameCustomer, SurnameCustomer, PatronymCustomer, PhoneNumber) VALUES (@id, @name, @name, @name, @name)",
+				new SqlParameter("@id", "40000"), new SqlParameter("@name", "Петров"));
+			var customers = new CustomerProvider();
+			Assert.Equal(40000, customers.Get(40000).Id_Customer);
+			Assert.Contains(customers.GetAll(), x => x.Id_Customer == 40000);
+
+			var orders = new OrderProvider();
+			int id = orders.Add("В456ОР", "VIN456", "Течёт масло", DateTime.Today, 900m, DateTime.Today, 2, 3, 40000, 1, "Лада", 0, 0);
+			Assert.Equal(40000, orders.Get(id).Id_Customer);
+			Assert.Contains(orders.GetAll(), x => x.Id_Order == id && x.Id_Customer == 40000);
 		}
 	}
 }

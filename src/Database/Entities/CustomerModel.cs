@@ -34,7 +34,7 @@ namespace AvtoTechCentre.Database.Entities
                 SurnameCustomer = Convert.ToString(x["SurnameCustomer"]),
                 PatronymCustomer = Convert.ToString(x["PatronymCustomer"]),
                 PhoneNumber = Convert.ToString(x["PhoneNumber"]),
-                Id_Customer = Convert.ToInt16(x["Id_Customer"])
+                Id_Customer = Convert.ToInt32(x["Id_Customer"])
             }).ToList();
             return _items;
         }
@@ -58,7 +58,7 @@ namespace AvtoTechCentre.Database.Entities
                 SurnameCustomer = Convert.ToString(x["SurnameCustomer"]),
                 PatronymCustomer = Convert.ToString(x["PatronymCustomer"]),
                 PhoneNumber = Convert.ToString(x["PhoneNumber"]),
-                Id_Customer = Convert.ToInt16(x["Id_Customer"])
+                Id_Customer = Convert.ToInt32(x["Id_Customer"])
             }).FirstOrDefault();
             return _items;
         }
@@ -74,7 +74,7 @@ namespace AvtoTechCentre.Database.Entities
                 SurnameCustomer = Convert.ToString(x["SurnameCustomer"]),
                 PatronymCustomer = Convert.ToString(x["PatronymCustomer"]),
                 PhoneNumber = Convert.ToString(x["PhoneNumber"]),
-                Id_Customer = Convert.ToInt16(x["Id_Customer"])
+                Id_Customer = Convert.ToInt32(x["Id_Customer"])
             }).FirstOrDefault();
             return _items;
         }
