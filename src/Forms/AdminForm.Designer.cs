@@ -69,7 +69,7 @@ namespace AvtoTechCentre.Forms
 			this.MembersList.Name = "MembersList";
 			this.MembersList.Size = new System.Drawing.Size(618, 255);
 			this.MembersList.TabIndex = 0;
-			this.MembersList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCurrentCellDirtyStateChanged);
+			this.MembersList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.MembersList_CellValueChanged);
 			this.MembersList.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.MembersList_CellEndEdit);
 			// 
 			// SurnameMember

@@ -156,7 +156,7 @@ namespace AvtoTechCentre.Forms
 		private void MembersList_CellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{
 			// The exact type name is compared, so subclasses of the text cell are not handled
-			// here. Checkbox edits are saved in OnCurrentCellDirtyStateChanged instead.
+			// here. Checkbox edits are saved in MembersList_CellValueChanged instead.
 			if (MembersList.CurrentCell.GetType().Name != "DataGridViewTextBoxCell")//выбрано поле для редактирования не текстового типа
 			{
 				return;
@@ -284,7 +284,7 @@ namespace AvtoTechCentre.Forms
 			}
 		}
 
-		private void OnCurrentCellDirtyStateChanged(object sender, EventArgs e)
+		private void MembersList_CellValueChanged(object sender, EventArgs e)
 		{
 			if (MembersList.CurrentCell.GetType().Name != "DataGridViewCheckBoxCell")
 			{
