@@ -36,7 +36,7 @@ namespace AvtoTechCentre.Forms
 			this.BadMember = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 			this.RoleName = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.label1 = new System.Windows.Forms.Label();
-			this.button1 = new System.Windows.Forms.Button();
+			this.AddMemberButton = new System.Windows.Forms.Button();
 			this.DeleteButton = new System.Windows.Forms.Button();
 			this.WorksList = new System.Windows.Forms.DataGridView();
 			this.NameWork = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -45,7 +45,7 @@ namespace AvtoTechCentre.Forms
 			this.label3 = new System.Windows.Forms.Label();
 			this.AddNewWork = new System.Windows.Forms.Button();
 			this.CurrentUserLabel = new System.Windows.Forms.Label();
-			this.button2 = new System.Windows.Forms.Button();
+			this.DeleteWorkButton = new System.Windows.Forms.Button();
 			this.label4 = new System.Windows.Forms.Label();
 			this.UpdateMembersButton = new System.Windows.Forms.Button();
 			this.label5 = new System.Windows.Forms.Label();
@@ -119,16 +119,16 @@ namespace AvtoTechCentre.Forms
 			this.label1.TabIndex = 1;
 			this.label1.Text = "Сотрудники";
 			// 
-			// button1
+			// AddMemberButton
 			// 
-			this.button1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.button1.Location = new System.Drawing.Point(34, 345);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(75, 23);
-			this.button1.TabIndex = 2;
-			this.button1.Text = "Добавить";
-			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.AddMemberButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.AddMemberButton.Location = new System.Drawing.Point(34, 345);
+			this.AddMemberButton.Name = "AddMemberButton";
+			this.AddMemberButton.Size = new System.Drawing.Size(75, 23);
+			this.AddMemberButton.TabIndex = 2;
+			this.AddMemberButton.Text = "Добавить";
+			this.AddMemberButton.UseVisualStyleBackColor = true;
+			this.AddMemberButton.Click += new System.EventHandler(this.AddMemberButton_Click);
 			// 
 			// DeleteButton
 			// 
@@ -204,15 +204,15 @@ namespace AvtoTechCentre.Forms
 			this.CurrentUserLabel.Size = new System.Drawing.Size(0, 13);
 			this.CurrentUserLabel.TabIndex = 10;
 			// 
-			// button2
+			// DeleteWorkButton
 			// 
-			this.button2.Location = new System.Drawing.Point(847, 246);
-			this.button2.Name = "button2";
-			this.button2.Size = new System.Drawing.Size(71, 23);
-			this.button2.TabIndex = 11;
-			this.button2.Text = "Удалить";
-			this.button2.UseVisualStyleBackColor = true;
-			this.button2.Click += new System.EventHandler(this.button2_Click);
+			this.DeleteWorkButton.Location = new System.Drawing.Point(847, 246);
+			this.DeleteWorkButton.Name = "DeleteWorkButton";
+			this.DeleteWorkButton.Size = new System.Drawing.Size(71, 23);
+			this.DeleteWorkButton.TabIndex = 11;
+			this.DeleteWorkButton.Text = "Удалить";
+			this.DeleteWorkButton.UseVisualStyleBackColor = true;
+			this.DeleteWorkButton.Click += new System.EventHandler(this.DeleteWorkButton_Click);
 			// 
 			// label4
 			// 
@@ -263,7 +263,7 @@ namespace AvtoTechCentre.Forms
 			this.Controls.Add(this.label5);
 			this.Controls.Add(this.UpdateMembersButton);
 			this.Controls.Add(this.label4);
-			this.Controls.Add(this.button2);
+			this.Controls.Add(this.DeleteWorkButton);
 			this.Controls.Add(this.CurrentUserLabel);
 			this.Controls.Add(this.AddNewWork);
 			this.Controls.Add(this.label3);
@@ -271,7 +271,7 @@ namespace AvtoTechCentre.Forms
 			this.Controls.Add(this.NewWorkName);
 			this.Controls.Add(this.WorksList);
 			this.Controls.Add(this.DeleteButton);
-			this.Controls.Add(this.button1);
+			this.Controls.Add(this.AddMemberButton);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.MembersList);
 			this.Name = "AdminForm";
@@ -287,7 +287,7 @@ namespace AvtoTechCentre.Forms
 
         private System.Windows.Forms.DataGridView MembersList;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button AddMemberButton;
         private System.Windows.Forms.Button DeleteButton;
         private System.Windows.Forms.DataGridView WorksList;
         private System.Windows.Forms.TextBox NewWorkName;
@@ -296,7 +296,7 @@ namespace AvtoTechCentre.Forms
         private System.Windows.Forms.Button AddNewWork;
         private System.Windows.Forms.DataGridViewTextBoxColumn NameWork;
         private System.Windows.Forms.Label CurrentUserLabel;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button DeleteWorkButton;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.DataGridViewTextBoxColumn SurnameMember;
         private System.Windows.Forms.DataGridViewTextBoxColumn NameMember;

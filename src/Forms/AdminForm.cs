@@ -21,7 +21,7 @@ namespace AvtoTechCentre.Forms
 			CurrentRole.Text = CurrentUser.RoleName;
 			ShowData();
 		}
-		private void button1_Click(object sender, EventArgs e)
+		private void AddMemberButton_Click(object sender, EventArgs e)
 		{
 			NewMemberFOrm newMemberFOrm = new NewMemberFOrm();
 			// The form is modeless, so a new employee appears here only after the list is
@@ -223,7 +223,7 @@ namespace AvtoTechCentre.Forms
 			}
 		}
 
-		private void button2_Click(object sender, EventArgs e)
+		private void DeleteWorkButton_Click(object sender, EventArgs e)
 		{
 			try
 			{

@@ -123,7 +123,7 @@ namespace AvtoTechCentre.Tests
 				Assert.Equal("Сход-развал", works.Get(id).NameWork);
 
 				grid.CurrentCell = row.Cells["NameWork"];
-				Assert.Empty(Ui.Click(admin, "button2"));
+				Assert.Empty(Ui.Click(admin, "DeleteWorkButton"));
 				Assert.Null(works.Get(id));
 				Assert.Null(Work(admin, "Сход-развал"));
 			});

@@ -17,7 +17,7 @@ namespace AvtoTechCentre.Tests
 		{
 			Ui.OnAdminForm(admin =>
 			{
-				Ui.Click(admin, "button1");
+				Ui.Click(admin, "AddMemberButton");
 				NewMemberFOrm form = Ui.Opened<NewMemberFOrm>();
 				try
 				{
