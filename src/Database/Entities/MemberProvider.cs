@@ -80,7 +80,7 @@ namespace AvtoTechCentre.Database.Entities
         }
         public void Delete(int id)
         {
-            var result = base.Execute($"delete from Avtoriz where Id_Member = {id} " +
+            base.Execute($"delete from Avtoriz where Id_Member = {id} " +
                 "delete from Member " +
                 $" where Id_Member ={id}");
         }

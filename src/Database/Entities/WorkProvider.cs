@@ -59,7 +59,7 @@ namespace AvtoTechCentre.Database.Entities
         }
         public void Delete(int id)
         {
-            var result = base.Execute($"delete from Work where KodWork = {id}");
+            base.Execute($"delete from Work where KodWork = {id}");
         }
     }
 
